@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Microsoft.Data.Odbc;
+using System.Data.Odbc;
 
 namespace cry_manage
 {
