@@ -95,16 +95,15 @@ namespace cry_manage
             try
             {
                 OdbcConnection conn = getConn();
-                OdbcCommand thisCmd = new OdbcCommand();
                 DataSet DS = new DataSet();
                 // get store sql
                 DS.Tables.Add("result");
-                OdbcDataAdapter thisCmd1 = new OdbcDataAdapter();
-                thisCmd1.SelectCommand = new OdbcCommand();
-                thisCmd1.SelectCommand.Connection = conn;
-                thisCmd1.SelectCommand.CommandText = str;
-                thisCmd1.SelectCommand.CommandType = System.Data.CommandType.StoredProcedure;
-                thisCmd1.Fill(DS, "result");
+                OdbcDataAdapter thisCmd = new OdbcDataAdapter();
+                thisCmd.SelectCommand = new OdbcCommand();
+                thisCmd.SelectCommand.Connection = conn;
+                thisCmd.SelectCommand.CommandText = str;
+                thisCmd.SelectCommand.CommandType = System.Data.CommandType.StoredProcedure;
+                thisCmd.Fill(DS, "result");
                 dtTableType = DS.Tables["result"];
                 conn.Close();
             }
