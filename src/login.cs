@@ -171,25 +171,22 @@ namespace cry_manage
                     return -1;
                 }
                 string get_len_str = "select macros_value from macros where macros_name = 'USER_NAME_LEN'";
-                DataTable _user_checknCfg_tbl = new DataTable();
-                _user_checknCfg_tbl = pri_db.getTableFromSql(get_len_str);
+                DataTable _user_checknCfg_tbl = pri_db.getTableFromSql(get_len_str);
                 if (_user_checknCfg_tbl != null)
                 {
                     int uid_len = int.Parse(_user_checknCfg_tbl.Rows[0][0].ToString());
                 }
-                string str1 = text_log.Text;
-                string str2 = textBox_pwd.Text;
                 // user_id must be set before check_is_report_eidt runs, because that method
                 // queries by this static.
-                user_id = str1;
-                user_pwd = str2;
+                user_id = text_log.Text;
+                user_pwd = textBox_pwd.Text;
                 string pri_strssql = "select *  from employee where employee_id = ?";
                 pri_strssql += " and password_id = ?";
                 // The ID and password are bound as ODBC positional parameters. Their order has to
                 // match the two '?' markers.
                 OdbcDataAdapter sql_dataAdp_user = new OdbcDataAdapter(pri_strssql, pri_conn);
-                sql_dataAdp_user.SelectCommand.Parameters.Add(new OdbcParameter("employee_id", str1));
-                sql_dataAdp_user.SelectCommand.Parameters.Add(new OdbcParameter("password_id", str2));
+                sql_dataAdp_user.SelectCommand.Parameters.Add(new OdbcParameter("employee_id", user_id));
+                sql_dataAdp_user.SelectCommand.Parameters.Add(new OdbcParameter("password_id", user_pwd));
                 sql_dataAdp_user.Fill(_dataSet_user, "user");
                 pri_conn.Close();
             }
